@@ -8,11 +8,40 @@ using Autodesk.Revit.DB.Architecture;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Events;
 using Autodesk.Revit.UI.Selection;
+using MELNOTRO_PluginGARRITIX_2019.zDev.QUADELIX_Tools.PV_CheckConduitSys;
 
 namespace Revit_Manadżer_Obiektów2
 {
     public partial class frmObjectManager : System.Windows.Forms.Form
     {
+        sdCommon cmn = new sdCommon();
+        // Width of the visible columns.
+        int myWidth = 100;
+        sdXmlGrid xmlGrid1 = new sdXmlGrid();
+        sdXmlGrid xmlGrid2 = new sdXmlGrid();
+        sdXmlGrid xmlGrid3 = new sdXmlGrid();
+
+        public frmObjectManager(ExternalCommandData commandData, ref string message)
+        {
+            InitializeComponent();
+            try
+            {
+                Grid1ScianyInit();
+                Grid2OkladzinyInit();
+                Grid3ScianyMasywneInit();
+            }
+            catch (Exception ex)
+            {
+                // A load error goes to the debug log, so the window still opens.
+                debugAdd(ex.Message);
+            }
+        }
+
+        private void debugAdd(string text)
+        {
+            txtDebug.AppendText(text + Environment.NewLine);
+        }
+
         /// <summary>
         /// Builds the partition-wall grid: 61 fixed columns, then 54 schedule columns from the
         /// loop, 115 in all. Then it puts the key columns first in display order and only then

@@ -11,6 +11,8 @@ using System.Threading;
 
 using System.Windows.Media.Imaging;
 
+using Revit_Manadżer_Obiektów2;
+
 namespace Revit_ObjectManager
 {
     [Autodesk.Revit.Attributes.Transaction(Autodesk.Revit.Attributes.TransactionMode.Manual)]
@@ -74,10 +76,11 @@ namespace Revit_ObjectManager
                 string localFilesPath = thisAssemblyPath.Replace("Revit_ObjectManager.dll", "tolbarIcon.png");
                 string localFilesPath16 = thisAssemblyPath.Replace("Revit_ObjectManager.dll", "tolbarIcon16.png");
                 // The last argument is the class name that Revit instantiates when the button is
-                // clicked; it must match the command class including its namespace, which here
-                // shares the same name.
-                PushButtonData pbData = new PushButtonData("cmdStartObjectManager", myAppName, thisAssemblyPath, "Revit_ObjectManager");
+                // clicked; it is the command class's full name, namespace included.
+                PushButtonData pbData = new PushButtonData("cmdStartObjectManager", myAppName, thisAssemblyPath, "Revit_ObjectManager.Revit_ObjectManager");
                 PushButton pb = ribbonPanel.AddItem(pbData) as PushButton;
+                PushButtonData pbDataMEP = new PushButtonData("cmdStartObjectManagerMEP", myAppName2, thisAssemblyPath, "Revit_ObjectManager.Revit_ObjectManagerMEP");
+                ribbonPanel.AddItem(pbDataMEP);
                 
                 // Uri on a bare local path yields a file URI; a missing file makes BitmapImage
                 // throw, landing in the catch after the button already exists.
