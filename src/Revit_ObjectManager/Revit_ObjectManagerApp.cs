@@ -28,6 +28,7 @@ namespace Revit_ObjectManager
 
             objectMagager.Text = myAppName;
             objectMagager.ShowDialog();
+            objectMagager.Dispose();
 
             return Result.Succeeded;
         }
@@ -46,6 +47,7 @@ namespace Revit_ObjectManager
 
             objectMagager.Text = myAppName;
             objectMagager.ShowDialog();
+            objectMagager.Dispose();
 
             return Result.Succeeded;
         }

@@ -9,6 +9,7 @@ using WPFcolor = System.Windows.Media.Color;
 using WFcolor = System.Drawing.Color;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using Autodesk.Revit.DB.Electrical;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
@@ -71,10 +72,11 @@ namespace MELNOTRO_PluginGARRITIX_2019.zDev.QUADELIX_Tools.PV_CheckConduitSys
             double ret;
             if (val == null) { return defVal; }
             // The first attempt uses the current culture; the two retries swap the separator so
-            // that both "2.5" and "2,5" can be read whichever decimal mark the system uses.
-            if (Double.TryParse(val, out ret)) { return ret; }
-            if (Double.TryParse(val.Replace(".", ","), out ret)) { return ret; }
-            if (Double.TryParse(val.Replace(",", "."), out ret)) { return ret; }
+            // that both "2.5" and "2,5" can be read whichever decimal mark the system uses. No
+            // attempt takes thousands separators, so "2,5" never reads as 25.
+            if (Double.TryParse(val, NumberStyles.Float, CultureInfo.CurrentCulture, out ret)) { return ret; }
+            if (Double.TryParse(val.Replace(".", ","), NumberStyles.Float, CultureInfo.CurrentCulture, out ret)) { return ret; }
+            if (Double.TryParse(val.Replace(",", "."), NumberStyles.Float, CultureInfo.CurrentCulture, out ret)) { return ret; }
 
             return defVal;
         }
@@ -84,9 +86,9 @@ namespace MELNOTRO_PluginGARRITIX_2019.zDev.QUADELIX_Tools.PV_CheckConduitSys
             if (val == null) { return defVal; }
             // The same three attempts as the double version, in the same order, so both decimal
             // marks are accepted.
-            if (float.TryParse(val, out ret)) { return ret; }
-            if (float.TryParse(val.Replace(".", ","), out ret)) { return ret; }
-            if (float.TryParse(val.Replace(",", "."), out ret)) { return ret; }
+            if (float.TryParse(val, NumberStyles.Float, CultureInfo.CurrentCulture, out ret)) { return ret; }
+            if (float.TryParse(val.Replace(".", ","), NumberStyles.Float, CultureInfo.CurrentCulture, out ret)) { return ret; }
+            if (float.TryParse(val.Replace(",", "."), NumberStyles.Float, CultureInfo.CurrentCulture, out ret)) { return ret; }
 
             return defVal;
         }
@@ -192,15 +194,15 @@ namespace MELNOTRO_PluginGARRITIX_2019.zDev.QUADELIX_Tools.PV_CheckConduitSys
             sb.Append("<html>");
             sb.Append("<head>");
             sb.Append(@"<META http-equiv=""Content-Type"" content=""text/html; charset=UTF-16""><META http-equiv=""Content-Type"" content=""text/html; charset=UTF-8""> ");
-            sb.Append(@"<style>	table {font-size: 11pt; font-family: Calibri;border: none;}  .naglowek1{font-size: 200%; font-weight:bold; text-align: center;}} .naglowek2{font-size: 200%; font-weight:bold; background-color:#c2d7ef; text-align: center;}} .sciana{background-color:#DBE5F1; font-weight:bold;border: 1px solid silver;}} .material{  font-style: italic; border: 1px solid silver;}} </style>");
+            sb.Append(@"<style>	table {font-size: 11pt; font-family: Calibri;border: none;}  .naglowek1{font-size: 200%; font-weight:bold; text-align: center;} .naglowek2{font-size: 200%; font-weight:bold; background-color:#c2d7ef; text-align: center;} .sciana{background-color:#DBE5F1; font-weight:bold;border: 1px solid silver;} .material{  font-style: italic; border: 1px solid silver;} </style>");
             sb.Append("<title>");
             // A new GUID each time keeps page titles distinct between exports.
             sb.Append(System.Guid.NewGuid());
             sb.Append("</title>");
             sb.Append("</head>");
             sb.Append("<body>");
-            sb.Append("<table border='1px' cellpadding='5' cellspacing='0' ");
-            sb.Append("<tr><th style='naglowek1' colspan = '3'>ZESTAWIENIE MATERIAŁOWE</th></tr>");
+            sb.Append("<table border='1px' cellpadding='5' cellspacing='0'>");
+            sb.Append("<tr><th class='naglowek1' colspan = '3'>ZESTAWIENIE MATERIAŁOWE</th></tr>");
             sb.Append("<tr></tr>");
             sb.Append("<tr>");
 
@@ -209,7 +211,7 @@ namespace MELNOTRO_PluginGARRITIX_2019.zDev.QUADELIX_Tools.PV_CheckConduitSys
                 // "Styl" only carries formatting and is never written out as a column.
                 if (dcolumn.ColumnName != "Styl")
                 {
-                    sb.Append("<th style='naglowek2'><b>");
+                    sb.Append("<th class='naglowek2'><b>");
                     sb.Append(dcolumn.ColumnName);
                     sb.Append("</b></th>");
                 }
