@@ -24,11 +24,11 @@ namespace Revit_ObjectManager
         public Result Execute(ExternalCommandData commandData, ref string message, Autodesk.Revit.DB.ElementSet elements)
         {
             // The dialog is modal, so Execute returns only after the window closes.
-            frmObjectManager objectMagager = new frmObjectManager(commandData, ref message);
+            frmObjectManager objectManager = new frmObjectManager(commandData, ref message);
 
-            objectMagager.Text = myAppName;
-            objectMagager.ShowDialog();
-            objectMagager.Dispose();
+            objectManager.Text = myAppName;
+            objectManager.ShowDialog();
+            objectManager.Dispose();
 
             return Result.Succeeded;
         }
@@ -43,11 +43,11 @@ namespace Revit_ObjectManager
         public string myAppName = "Katalog DORLAVEX - MEP";
         public Result Execute(ExternalCommandData commandData, ref string message, Autodesk.Revit.DB.ElementSet elements)
         {
-            frmObjectManagerMEP objectMagager = new frmObjectManagerMEP(commandData, ref message);
+            frmObjectManagerMEP objectManager = new frmObjectManagerMEP(commandData, ref message);
 
-            objectMagager.Text = myAppName;
-            objectMagager.ShowDialog();
-            objectMagager.Dispose();
+            objectManager.Text = myAppName;
+            objectManager.ShowDialog();
+            objectManager.Dispose();
 
             return Result.Succeeded;
         }
